@@ -1,4 +1,4 @@
-// Stand-in for BepInEx and GTFO: records what the plug-in asks.
+// Stand-in for BepInEx and GTFO.
 namespace BepInEx
 {
     public class BepInPlugin(string guid, string name, string version) : System.Attribute;
@@ -7,12 +7,18 @@ namespace BepInEx
 
 namespace BepInEx.IL2CPP
 {
-    public abstract class BasePlugin { public abstract void Load(); }
+    public abstract class BasePlugin
+    {
+        public abstract void Load();
+    }
 }
 
 namespace GameData
 {
-    public class ItemDataBlock { public uint persistentID; }
+    public class ItemDataBlock
+    {
+        public uint persistentID;
+    }
 }
 
 namespace Player
